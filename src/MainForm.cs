@@ -459,6 +459,9 @@ namespace PikConv
 			convertToComboBox.Enabled = true;
 			optButton.Enabled = true;
 			convertButton.Text = "&Convert";
+
+			if (e.Error != null)
+				statusLabel.Text = "Error - " + e.Error.Message;
 		}
 
 		private void includeAllSubFoldersMenuItem_Click(System.Object sender, System.EventArgs e)

@@ -93,6 +93,13 @@ namespace PikConv.Tests
 				Choose(form, 2, "bmpCheckBox", "pngCheckBox");
 				Convert(form);
 				Assert.Equal("Done - 2 file(s) converted.", Get<Label>(form, "statusLabel").Text);
+
+				// a file that is no image stops the conversion with an error
+				string bad = MakeImage(Path.Combine("bad", "x.bmp"), ImageFormat.Bmp);
+				File.WriteAllText(bad, "not an image");
+				Get<TextBox>(form, "foundInTextBox").Text = Path.GetDirectoryName(bad);
+				Convert(form);
+				Assert.StartsWith("Error - ", Get<Label>(form, "statusLabel").Text);
 			}
 			Assert.Equal(ImageFormat.Jpeg, FormatOf(Path.Combine(dir, "a.jpg")));
 			Assert.Equal(ImageFormat.Jpeg, FormatOf(Path.Combine(dir, "b.jpg")));
@@ -156,6 +163,8 @@ namespace PikConv.Tests
 		[Fact]
 		public void SettingsPersistAcrossStarts()
 		{
+			// first run: no PikConv.cfg yet, every setting takes its default
+			File.Delete(cfgPath);
 			using (MainForm form = ShowForm())
 			{
 				Choose(form, 3, "gifCheckBox");

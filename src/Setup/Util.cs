@@ -45,7 +45,7 @@ namespace PikConv
 		// ParamName = Value
 		static string LoadCfgSetting(string settingName, string defaultValue, string cfgPath)
 		{
-			using (TextReader stream = new StreamReader (File.OpenRead (cfgPath)))
+			using (TextReader stream = File.Exists (cfgPath) ? new StreamReader (File.OpenRead (cfgPath)) : (TextReader)new StringReader (""))
 			{
 				string line;
 
@@ -80,7 +80,7 @@ namespace PikConv
 		{
 			StringDictionary cfgDictionary = new StringDictionary ();
 
-			using (TextReader stream = new StreamReader (File.OpenRead (appCfgPath)))
+			using (TextReader stream = File.Exists (appCfgPath) ? new StreamReader (File.OpenRead (appCfgPath)) : (TextReader)new StringReader (""))
 			{
 				string line;
 
