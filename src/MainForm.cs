@@ -228,12 +228,12 @@ namespace PikConv
 		// summed list will be returned
 		private FileInfo[] GetFilesRecursive(DirectoryInfo dirInfo, string[] searchPatterns, BackgroundWorker worker, DoWorkEventArgs e)
 		{
-			List<FileInfo> atmpList = new List<FileInfo>();
+			List<FileInfo> fileList = new List<FileInfo>();
 
 			if (worker.CancellationPending)
 			{
 				e.Cancel = true;
-				return atmpList.ToArray();
+				return fileList.ToArray();
 			}
 
 			try
@@ -242,7 +242,7 @@ namespace PikConv
 				{
 					foreach (FileInfo fileInfo in this.GetFilesRecursive(dirChildInfo, searchPatterns, worker, e))
 					{
-						atmpList.Add(fileInfo);
+						fileList.Add(fileInfo);
 					}
 				}
 				for (int i = 0; i <= searchPatterns.Length - 1; i++)
@@ -253,7 +253,7 @@ namespace PikConv
 					foreach (FileInfo fileInfo in dirInfo.GetFiles(searchPattern))
 					{
 						if (fileInfo.Extension.ToLower().CompareTo(searchExtension) == 0)
-							atmpList.Add(fileInfo);
+							fileList.Add(fileInfo);
 					}
 				}
 			}
@@ -261,7 +261,7 @@ namespace PikConv
 			{
 			}
 
-			return atmpList.ToArray();
+			return fileList.ToArray();
 		}
 
 		// retrieves the image encoders that are built into GDI+
@@ -325,7 +325,7 @@ namespace PikConv
 			}
 			else
 			{
-				List<FileInfo> atmpList = new List<FileInfo>();
+				List<FileInfo> fileList = new List<FileInfo>();
 
 				try
 				{
@@ -337,7 +337,7 @@ namespace PikConv
 						foreach (FileInfo fileInfo in dirInfo.GetFiles(searchPattern))
 						{
 							if (fileInfo.Extension.ToLower().CompareTo(searchExtension) == 0)
-								atmpList.Add(fileInfo);
+								fileList.Add(fileInfo);
 						}
 					}
 				}
@@ -345,7 +345,7 @@ namespace PikConv
 				{
 				}
 
-				fileFound = atmpList.ToArray();
+				fileFound = fileList.ToArray();
 			}
 
 			worker.ReportProgress(0, "StopMarquee");
